@@ -47,9 +47,7 @@ public class Timer : MonoBehaviour {
 		
 		if (!GlobalScripts.timeOver && GlobalScripts.GameStarted) {
 			minutes = ( ( int ) ( time / 60 ) ) .ToString ();
-			// F0 rounds rather than truncating and does not pad, so 119.7 s shows "1:60" and 65.4
-			// s shows "1:5".
-			seconds = ( time % 60 ).ToString("F0");
+			seconds = ( ( int ) ( time % 60 ) ).ToString ("00");
 			timerText.text = minutes + ":" + seconds;
 			
 			time -= Time.deltaTime;
