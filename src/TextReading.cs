@@ -45,8 +45,7 @@ int n;
 
 	IEnumerator ReadIt()
     {
-		char[] s = text[0].ToCharArray();
-		foreach(char c in s)
+		foreach(char c in text[0])
 		{
 			
 			// The wait comes before each character, so the first letter appears only after one
@@ -66,8 +65,7 @@ int n;
 
 	IEnumerator ReadIt1()
     {
-		char[] s = text1[0].ToCharArray();
-		foreach(char c in s)
+		foreach(char c in text1[0])
 		{
 			
 			// This delay is longer than ReadIt's 0.042 s, so text1 is revealed more slowly.
